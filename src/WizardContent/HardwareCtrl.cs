@@ -141,7 +141,7 @@ namespace torneTec.ProjectApplicationWizard.WizardContent
         /// </remarks>
         public bool IsBusy
         {
-            get { throw new NotImplementedException(); }
+            get { return false; }
         }
 
         /// <summary>
@@ -185,7 +185,7 @@ namespace torneTec.ProjectApplicationWizard.WizardContent
         /// </remarks>
         public string ValidationMessage
         {
-            get { throw new NotImplementedException(); }
+            get { return string.Empty; }
         }
 
         public string ChosenPlatformMAC { get; set; }

@@ -305,6 +305,10 @@ namespace torneTec.ProjectApplicationWizard.WizardContent
             }
         }
 
+        public bool IsBusy => false;
+
+        public string ValidationMessage => string.Empty;
+
         public string Titel => Localization.LocalizeDefault("ModelPageTitle");
 
         #endregion IWizardPage implementation

@@ -1,0 +1,16 @@
+// Stand-in for the maker's framework library (fundamental types): only the members that the wizard calls.
+namespace torneTec.Common.Foundation.FundamentalTypes
+{
+    public class Pair<T1, T2>
+    {
+        public Pair(T1 first, T2 second)
+        {
+            First = first;
+            Second = second;
+        }
+
+        public T1 First { get; }
+
+        public T2 Second { get; }
+    }
+}
