@@ -272,7 +272,7 @@ namespace torneTec.ProjectApplicationWizard.WizardContent
             }
 
             // Run the expression on every directory that was specified
-            foreach (string directory in sPath.Split(new[] { '\\' }, StringSplitOptions.RemoveEmptyEntries))
+            foreach (string directory in sPath.Split(new[] { '\\', '/' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 // This allows a space, unlike the project name pattern, so root folders like "My
                 // Projects" are accepted while project names with spaces are not.

@@ -38,26 +38,52 @@ static class Ui
 
     public static void Click(Control root, string name) => Find<Button>(root, name).PerformClick();
 
-    /// <summary>Closes the next modal window that opens while the action runs, and gives its texts.</summary>
-    public static string CloseDialogDuring(System.Action action)
+    /// <summary>Answers the next modal window that opens while the action runs.</summary>
+    public static void AnswerDialogDuring(System.Action action, System.Action<Form> answer)
     {
         var known = Application.OpenForms.Cast<Form>().ToList();
-        string texts = null;
         var timer = new Timer { Interval = 50 };
         timer.Tick += (s, e) =>
         {
             var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !known.Contains(f));
             if (dialog == null) return;
             timer.Stop();
-            // Mono's message box draws its text itself and keeps it in this field.
-            var message = dialog.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-            texts = dialog.Text + "|" + message?.GetValue(dialog) + "|" + string.Join("|", All(dialog).Select(c => c.Text));
-            dialog.Close();
+            answer(dialog);
         };
         timer.Start();
         action();
         timer.Dispose();
+    }
+
+    /// <summary>Closes the next modal window that opens while the action runs, and gives its texts.</summary>
+    public static string CloseDialogDuring(System.Action action)
+    {
+        string texts = null;
+        AnswerDialogDuring(action, dialog =>
+        {
+            // Mono's message box draws its text itself and keeps it in this field.
+            var message = dialog.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            texts = dialog.Text + "|" + message?.GetValue(dialog);
+            dialog.Close();
+        });
         return texts;
+    }
+
+    /// <summary>
+    /// Types the file name into the next file dialog that opens while the action runs and presses
+    /// Open; gives the file types that the dialog offered.
+    /// </summary>
+    public static string ChooseFileDuring(System.Action action, string fileName)
+    {
+        string fileTypes = null;
+        AnswerDialogDuring(action, dialog =>
+        {
+            var boxes = All(dialog).OfType<ComboBox>().ToList();
+            fileTypes = boxes.First(b => b.Text.Contains("(*.")).Text;
+            boxes.Single(b => b.DropDownStyle == ComboBoxStyle.DropDown).Text = fileName;
+            All(dialog).OfType<Button>().Single(b => b.Text == "Open").PerformClick();
+        });
+        return fileTypes;
     }
 
     public static IEnumerable<Control> All(Control root) => root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
