@@ -215,7 +215,7 @@ namespace torneTec.ProjectApplicationWizard{
                                                                 // analysing one model throws. Analysis stops at the
                                                                 // first model that throws.
                                                                 mH.CreateContext("AnalyzeModelTopology6", 
-                                                                        torneTec.Common.Foundation.BasicDataStructureInterfaces.MessageHandlingHelper.Arg(mH, "Models", mdlImport.First));
+                                                                        torneTec.Common.Foundation.BasicDataStructureInterfaces.MessageHandlingHelper.Arg(mH, "Models", mdlImport.Second));
                                                                 try{
                                                                         foreach (TorneTec.Hbc.Data.IObjectBase model in mdlImport.Second){
                                                                                 WizardTopologyHandlingAccess.AnalyzeModelFctor(model);

@@ -156,4 +156,16 @@ public class PageTests : System.IDisposable
         Choose(box, "cxmItemCopy");
         Assert.Equal("/a/c.echx", Clipboard.GetText());
     }
+
+    [Fact]
+    public void TheInitCommandsCopyPutsTheSelectionOnTheClipboard()
+    {
+        var page = Show(new ModelCtrl(false, true));
+        page.radioBtnMdl.Checked = true;
+        var box = Ui.Find<TextBox>(page, "tbModelInitCmd");
+        box.Text = "run init";
+        box.Select(4, 4);
+        Choose(box, "cxmItemCopyInitCommand");
+        Assert.Equal("init", Clipboard.GetText());
+    }
 }

@@ -84,7 +84,7 @@ public class ProjectWizardTests
         var lines = output.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
         Assert.StartsWith("[Application Manager] CreateContext ProjectWizardStarted", lines.First());
         Assert.StartsWith("[Application Manager] PopContext ProjectWizardStarted", lines.Last());
-        Assert.Contains("CreateContext AnalyzeModelTopology6", output);
+        Assert.Contains("CreateContext AnalyzeModelTopology6 Models=[m.mdl]\n", output.Replace("\r", ""));
     }
 
     [Theory]

@@ -822,6 +822,11 @@ namespace torneTec.ProjectApplicationWizard.WizardContent
             tbModelInitCmd.Cut();
         }
 
+        private void cxmItemCopyInitCommand_Click(object sender, System.EventArgs e)
+        {
+            tbModelInitCmd.Copy();
+        }
+
         private void cxmItemPasteInitCommand_Click(object sender, System.EventArgs e)
         {
             tbModelInitCmd.Paste();
@@ -1174,6 +1179,7 @@ namespace torneTec.ProjectApplicationWizard.WizardContent
             this.cxmItemCopyInitCommand.Name = "cxmItemCopyInitCommand";
             this.cxmItemCopyInitCommand.Size = new System.Drawing.Size(152, 22);
             this.cxmItemCopyInitCommand.Text = "&Copy";
+            this.cxmItemCopyInitCommand.Click += new System.EventHandler(this.cxmItemCopyInitCommand_Click);
             //
             // cxmItemPasteInitCommand
             //
