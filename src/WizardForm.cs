@@ -37,6 +37,15 @@ namespace torneTec.ProjectApplicationWizard
             return ShowDialog(new Win32WindowImpl(mainWndHandle));
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            // A page's Cancel only disposes the form; it is closed first, as Finish does, so that
+            // the dialog ends and the host's window gets its input back.
+            if (disposing && Modal)
+                Close();
+            base.Dispose(disposing);
+        }
+
         protected override void OnControlAdded(ControlEventArgs e)
         {
             base.OnControlAdded(e);

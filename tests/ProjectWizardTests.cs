@@ -37,6 +37,20 @@ public class ProjectWizardTests
     }
 
     [Fact]
+    public void CancelOnALaterPageClosesTheDialogSoThatTheHostsWindowGetsItsInputBack()
+    {
+        var mainWindow = new Form();
+        mainWindow.Show();
+        bool closed = false;
+        host.Run(mainWindow.Handle, Do(form => form.FormClosed += (s, e) => closed = true), next, Click("btnCancel"));
+        mainWindow.Dispose();
+
+        Assert.True(closed);
+        Assert.Empty(host.Calls);
+        Assert.Empty(Directory.GetDirectories(host.RootA));
+    }
+
+    [Fact]
     public void ASetupFailureIsReportedAndNotRethrown()
     {
         ProductEnvironment.SetGenericInformation("EnableVECU", null);
