@@ -118,12 +118,8 @@ namespace torneTec.ProjectApplicationWizard
             // PreviousPageIndex 2.
             NotifyPageChanged(CurrentPageKey - 1);
 
-            // The return value is the page after the new current one, or null when the new page is
-            // the last, not the page just moved to.
-            if (CanMoveNext == false)
-                return null;
-            else
-                return this[IndexOf(CurrentPage) + 1];
+            // Like MovePagePrevious, this returns the page just moved to.
+            return this[IndexOf(CurrentPage)];
         }
 
         /// <summary>
@@ -138,11 +134,11 @@ namespace torneTec.ProjectApplicationWizard
                 CurrentPageKey = IndexOf(CurrentPage) - 1;
                 CurrentPage = this[CurrentPageKey];
 
-                // This passes the new key, not the old one, so PreviousPageIndex equals PageIndex
-                // on backward moves, e.g. 3 to 2 reports 2 and 2.
-                NotifyPageChanged(CurrentPageKey);
+                // The previous key is derived as in MovePageNext, e.g. moving from key 3 to 2
+                // reports PreviousPageIndex 3.
+                NotifyPageChanged(CurrentPageKey + 1);
 
-                // Unlike MovePageNext, this returns the page just moved to.
+                // As in MovePageNext, this returns the page just moved to.
                 return this[IndexOf(CurrentPage)];
             }
             return null;

@@ -91,6 +91,12 @@ namespace torneTec.ProjectApplicationWizard{
                                 mH.Info("ProjectWizardInitFailed", 
                                         new torneTec.Common.Foundation.FundamentalTypes.Pair<string, object>("message", ee.Message) );
                         }
+                        finally{
+                                // Also when the dialog was closed without Finish, or setup failed.
+                                if (WizForm != null){
+                                        WizForm.Dispose();
+                                }
+                        }
                 }
 
                 /// <summary>

@@ -34,6 +34,7 @@ public class PageTests : System.IDisposable
     [InlineData("My_Project-1.(2)", null, true)]
     [InlineData("P", "", false)]
     [InlineData("P", "/NUL", false)]
+    [InlineData("P", "sub/NUL", false)]
     [InlineData("P", "bad#root", false)]
     [InlineData("P", "file/sub", false)]
     public void TheProjectPageChecksTheNameAndTheRoot(string name, string root, bool valid)

@@ -48,6 +48,11 @@ public class ProjectWizardTests
         Assert.True(closed);
         Assert.Empty(host.Calls);
         Assert.Empty(Directory.GetDirectories(host.RootA));
+
+        // Closed from its title bar, the dialog is disposed as well.
+        WizardForm wizard = null;
+        host.Run(Do(form => (wizard = form).Close()));
+        Assert.True(wizard.IsDisposed);
     }
 
     [Fact]
@@ -133,6 +138,10 @@ public class ProjectWizardTests
 
         Assert.Equal("TypeA Rack 1 192.0.2.10 02:00:00:00:00:01|TypeB Rack 2 192.0.2.11 02:00:00:00:00:02", rows);
         Assert.Contains("CopyInventory(02:00:00:00:00:02)", host.Calls);
+
+        // With the row deselected no platform is chosen.
+        host.Run(next, next, next, next, Choose("radioBtnScan"), Do(form => Ui.Find<ListView>(form, "lvRegHw").Items[0].Selected = false), Click("btnFinish"));
+        Assert.Equal("CopyInventory()", host.Calls.Last(call => call.StartsWith("CopyInventory")));
     }
 
     [Fact]

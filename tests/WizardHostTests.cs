@@ -32,16 +32,19 @@ public class WizardHostTests : IDisposable
     public void PageCollectionWalksTheKeysInOrderAndStopsAtBothEnds()
     {
         var collection = new WizardPageCollection { { 2, pages[1] }, { 1, pages[0] }, { 3, pages[2] } };
+        var moves = new List<string>();
+        collection.WizardPageLocationChanged += e => moves.Add(e.PreviousPageIndex + ">" + e.PageIndex);
         Assert.Same(pages[0], collection.GetFirstPage());
         Assert.False(collection.CanMovePrevious);
         Assert.Null(collection.MovePagePrevious());
         Assert.True(collection.CanMoveNext);
-        collection.MovePageNext();
-        collection.MovePageNext();
+        Assert.Same(pages[1], collection.MovePageNext());
+        Assert.Same(pages[2], collection.MovePageNext());
         Assert.Same(pages[2], collection.CurrentPage);
         Assert.False(collection.CanMoveNext);
         Assert.Same(pages[1], collection.MovePagePrevious());
         Assert.Equal(2, collection.CurrentPageKey);
+        Assert.Equal(new[] { "1>2", "2>3", "3>2" }, moves);
     }
 
     [Fact]

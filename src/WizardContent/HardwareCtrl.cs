@@ -322,9 +322,8 @@ namespace torneTec.ProjectApplicationWizard.WizardContent
         private void lvRegHw_ItemSelectionChanged(object sender, ListViewItemSelectionChangedEventArgs e)
         {
             // Index 3 is the MAC column, so every platform row must have at least four fields. The
-            // handler also runs on deselection, so the value is that of the last row whose
-            // selection changed.
-            ChosenPlatformMAC = e.Item.SubItems[3].Text;
+            // handler also runs on deselection, which leaves no platform chosen.
+            ChosenPlatformMAC = e.IsSelected ? e.Item.SubItems[3].Text : null;
         }
 
         private void cxmItemCopy_Click(object sender, EventArgs e)

@@ -254,11 +254,9 @@ namespace torneTec.ProjectApplicationWizard.WizardContent
                 return false;
             }
 
-            // The pattern is anchored with ^ and $ and runs once on the whole path after the root,
-            // so for "C:\NUL" it tests "NUL" and rejects it, but for "C:\Work\NUL" it tests
-            // "Work\NUL" and lets it through. Only a single-segment path below the root is checked
-            // for reserved names.
-            string sReservedWords = @"^(PRN|AUX|CLOCK\$|NUL|CON|COM\d|LPT\d)$";
+            // The pattern runs once on the whole path after the root and matches a reserved name
+            // between separators or the ends, so it rejects "C:\NUL" as well as "C:\Work\NUL".
+            string sReservedWords = @"(^|[\\/])(PRN|AUX|CLOCK\$|NUL|CON|COM\d|LPT\d)([\\/]|$)";
 
             Regex reservedRegex = new Regex(sReservedWords,
                                             RegexOptions.Compiled |
