@@ -19,11 +19,11 @@ namespace torneTec.ProjectApplicationWizard.WizardProjectApplicationHandling
 		{
 			List<string> projectRoots = new List<string>();
 			// get project roots in the order as listed in SystemDesk
-			for (int i = ProjectApplicationHandlingAccess.ProjectRootCountFctor(), i2 = 0;
-			     i2 < i;
-			     i2++)
+			for (int count = ProjectApplicationHandlingAccess.ProjectRootCountFctor(), index = 0;
+			     index < count;
+			     index++)
 			{
-				var projectRootPtr = ProjectApplicationHandlingAccess.GetProjectRootByIndexFctor(i2);
+				var projectRootPtr = ProjectApplicationHandlingAccess.GetProjectRootByIndexFctor(index);
 				string projectRoot = ProjectApplicationHandlingAccess.GetPathNameFctor(projectRootPtr);
 				if (!string.IsNullOrEmpty(projectRoot))
 				{
