@@ -57,9 +57,9 @@ namespace torneTec.ProjectApplicationWizard
                     int currentPageIndex = IndexOf(CurrentPage);
                     // Mirror of CanMoveNext: the lowest key at or before the current page. Min
                     // throws on an empty collection, which ends up as false.
-                    int lastChildPageIndex = this.Where(x => x.Key <= currentPageIndex).Select(x => x.Key).Min();
+                    int firstChildPageIndex = this.Where(x => x.Key <= currentPageIndex).Select(x => x.Key).Min();
 
-                    if (currentPageIndex > lastChildPageIndex)
+                    if (currentPageIndex > firstChildPageIndex)
                         return true;
                     else
                         return false;

@@ -179,8 +179,8 @@ namespace torneTec.ProjectApplicationWizard.WizardContent
                 // The start folder comes from a shared product setting, and it is written back
                 // after a successful pick, so the dtfx and xls dialogs both open in the folder
                 // used last.
-                string desktopPath = ProductEnvironment.GetGenericInformation("RecendFileDialogDir").ToString();
-                fileDialog.SetInitialDirectory(desktopPath);
+                string recentDir = ProductEnvironment.GetGenericInformation("RecendFileDialogDir").ToString();
+                fileDialog.SetInitialDirectory(recentDir);
                 DialogResult res = fileDialog.ShowDialog();
                 if (res == System.Windows.Forms.DialogResult.OK)
                 {
@@ -278,8 +278,8 @@ namespace torneTec.ProjectApplicationWizard.WizardContent
                 // Same flow as the dtfx browse handler, but with the xls filter, and it writes to
                 // tbXlsPath and the same shared folder setting.
                 fileDialog.CreateFileDialog(true, "Worksheet File (*.xls)|*.xls||", false, "Open", Handle);
-                string desktopPath = ProductEnvironment.GetGenericInformation("RecendFileDialogDir").ToString();
-                fileDialog.SetInitialDirectory(desktopPath);
+                string recentDir = ProductEnvironment.GetGenericInformation("RecendFileDialogDir").ToString();
+                fileDialog.SetInitialDirectory(recentDir);
                 DialogResult res = fileDialog.ShowDialog();
                 if (res == System.Windows.Forms.DialogResult.OK)
                 {
