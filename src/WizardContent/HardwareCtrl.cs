@@ -5,7 +5,6 @@ namespace torneTec.ProjectApplicationWizard.WizardContent
     using System.Linq;
     using System.Windows.Forms;
 
-    using ConfigurationDesk.ProjectApplicationWizard;
     using torneTec.ConfigurationDesk.ProjectApplicationWizard;
     using System.Collections.Generic;
 
