@@ -56,7 +56,7 @@ namespace torneTec.ProjectApplicationWizard.WizardContent
         /// <summary>
         /// Returns a control for the wizard.
         /// </summary>
-        public new Control Content
+        public Control Content
         {
             get { return this; }
         }
