@@ -119,7 +119,7 @@ namespace torneTec.ProjectApplicationWizard
             NotifyPageChanged(CurrentPageKey - 1);
 
             // Like MovePagePrevious, this returns the page just moved to.
-            return this[IndexOf(CurrentPage)];
+            return CurrentPage;
         }
 
         /// <summary>

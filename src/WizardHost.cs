@@ -102,8 +102,7 @@ namespace torneTec.ProjectApplicationWizard
             if (WizardPages.CanMoveNext && IsPageReady())
             {
                 WizardPages.CurrentPage.Save();
-                WizardPages.MovePageNext();
-                ShowPage(WizardPages.CurrentPage);
+                ShowPage(WizardPages.MovePageNext());
             }
         }
 
